@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class Levelnum50 : MonoBehaviour {
+	/// <summary>
+	/// Static so the instance field initializers below can use it; an instance field cannot be read
+	/// in another field's initializer.
+	/// </summary>
+	static int actlevel = 50;
+	public int nextlevel = actlevel + 1;
+	public int prevlevel = actlevel - 1;
+	public string[] levelmap;
+	public char mapplace;
+
+	// Use this for initialization
+	void Start () {
+		int i = 0;
+		// Exactly 20 rows are needed because Update copies indices 0 to 19 into the shared map.
+		levelmap = new string[20];
+		levelmap[i] = "````````````````````";i++;
+		levelmap[i] = "````````````````````";i++;
+		levelmap[i] = "````````````````````";i++;
+		levelmap[i] = "``````############``";i++;
+		levelmap[i] = "`````##11````#```#``";i++;
+		levelmap[i] = "````##11*`3````3`#``";i++;
+		levelmap[i] = "```##11*1#`#`#3`##``";i++;
+		levelmap[i] = "```#11*1#`#`#`3``#``";i++;
+		levelmap[i] = "####111#``#````#`#``";i++;
+		levelmap[i] = "#``##`#``````````#``";i++;
+		levelmap[i] = "#`x3`3`###``#`#`##``";i++;
+		levelmap[i] = "#`3```3```#`#```#```";i++;
+		levelmap[i] = "###33```#`#`#`#`#```";i++;
+		levelmap[i] = "``#```3```#`#`#####`";i++;
+		levelmap[i] = "``#`3#`#####``````#`";i++;
+		levelmap[i] = "``#3```#```#```#``#`";i++;
+		levelmap[i] = "``#``###```##`````#`";i++;
+		levelmap[i] = "``#``#``````#````##`";i++;
+		levelmap[i] = "``####``````######``";i++;
+		levelmap[i] = "````````````````````";i++;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// The map is copied only when state is 1; moving to state 2 makes the copy happen once.
+		if (Robot.state == 1){
+			for(int i =0; i < 20; i++){
+				Robot.worldmap[i] = levelmap[i];
+			}
+			Robot.state = 2;
+		}
+		// These level numbers are written every frame, whatever the state.
+		Robot.lact = actlevel;
+		Robot.lprev = prevlevel;
+		Robot.lnext = nextlevel;
+	}
+}

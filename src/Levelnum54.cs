@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class Levelnum54 : MonoBehaviour {
+	static int actlevel = 54;
+	/// <summary>
+	/// Set as a literal rather than from actlevel; it equals 55, the next level's number.
+	/// </summary>
+	public int nextlevel = 55;
+	public int prevlevel = actlevel - 1;
+	public string[] levelmap;
+	public char mapplace;
+
+	// Use this for initialization
+	void Start () {
+		int i = 0;
+		// Exactly 20 rows are needed because Update copies indices 0 to 19 into the shared map.
+		levelmap = new string[20];
+		levelmap[i] = "````````````````````";i++;
+		levelmap[i] = "````````````````````";i++;
+		levelmap[i] = "````````````````````";i++;
+		levelmap[i] = "###################`";i++;
+		levelmap[i] = "#````````#`1````1`#`";i++;
+		levelmap[i] = "#`#3##3#`#`#3##3#1#`";i++;
+		levelmap[i] = "#1`1##1`3`3``##``3#`";i++;
+		levelmap[i] = "#`#`3``#`#`#1``3#1#`";i++;
+		levelmap[i] = "#1`1##1``#```##```#`";i++;
+		levelmap[i] = "#`#`##`#####3##3#`#`";i++;
+		levelmap[i] = "#`3`1``3`#``1`````#`";i++;
+		levelmap[i] = "#`3`1``3x#``1`````#`";i++;
+		levelmap[i] = "#`#`##`#####3##3#`#`";i++;
+		levelmap[i] = "#1`1##1``#```##```#`";i++;
+		levelmap[i] = "#`#`3``#`#`#1``3#1#`";i++;
+		levelmap[i] = "#1`1##1`3``3`##``3#`";i++;
+		levelmap[i] = "#`#3##3#`#`#3##3#1#`";i++;
+		levelmap[i] = "#````````#`1````1`#`";i++;
+		levelmap[i] = "###################`";i++;
+		levelmap[i] = "````````````````````";i++;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// The map is copied only when state is 1; moving to state 2 makes the copy happen once.
+		if (Robot.state == 1){
+			for(int i =0; i < 20; i++){
+				Robot.worldmap[i] = levelmap[i];
+			}
+			Robot.state = 2;
+		}
+		// These level numbers are written every frame, whatever the state.
+		Robot.lact = actlevel;
+		Robot.lprev = prevlevel;
+		Robot.lnext = nextlevel;
+	}
+}

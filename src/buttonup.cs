@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class buttonup : MonoBehaviour {
+
+	
+	public static float ypos;
+	
+	public static float xpos;
+	
+	// Use this for initialization
+	void Start () {
+		
+		// Static so other scripts can move this button; releasing the mouse puts it back here.
+		ypos=-5.2f;
+		
+		xpos=3.41f;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		Vector3 tempratio;
+		
+		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		
+		// Every mouse release restores the rest position, undoing any shift made while held.
+		if(Input.GetMouseButtonUp(0))
+		{
+			ypos=-5.2f;
+			
+			xpos=3.41f;
+		}
+		
+		tempratio.y=ypos;
+		
+		tempratio.x=xpos;
+		
+		tempratio.z=1f;
+		
+		transform.position=tempratio;
+		
+		
+	}
+}

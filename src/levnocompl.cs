@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class levnocompl : MonoBehaviour {
+
+	
+	public static float ypos;
+	
+	public static float xpos;
+	
+	// Use this for initialization
+	void Start () {
+		
+		// Static so other scripts can move the marker; the height is kept from the scene.
+		ypos=transform.position.y;;
+		
+		xpos=12f;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		Vector3 tempratio;
+		
+		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		
+		
+		tempratio.y=ypos;
+		
+		tempratio.x=xpos;
+		
+		tempratio.z=1f;
+		
+		// Position is reapplied each frame from the static values.
+		transform.position=tempratio;
+		
+		
+	}
+}
