@@ -69,16 +69,16 @@ public class HostTests {
         string[] rows = Script("Level").levelmap;
         int shown = 0;
         for (int row = 0; row < 20; row++)
-        for (int column = 0; column < 40; column++) {
-            MonoBehaviour wall = Find("Wall " + column + "," + row).GetComponent<MonoBehaviour>();
-            dynamic w = wall;
-            bool isWall = rows[w.ypos + 4][w.xpos] == '#';
-            Assert.Equal(isWall, wall.GetComponent<SpriteRenderer>().sortingOrder > 0);
-            if (isWall) {
-                Assert.Equal(w.xpos * 0.36f + 4.32f, wall.transform.position.x, 3);
-                shown++;
+            for (int column = 0; column < 40; column++) {
+                MonoBehaviour wall = Find("Wall " + column + "," + row).GetComponent<MonoBehaviour>();
+                dynamic w = wall;
+                bool isWall = rows[w.ypos + 4][w.xpos] == '#';
+                Assert.Equal(isWall, wall.GetComponent<SpriteRenderer>().sortingOrder > 0);
+                if (isWall) {
+                    Assert.Equal(w.xpos * 0.36f + 4.32f, wall.transform.position.x, 3);
+                    shown++;
+                }
             }
-        }
         Assert.Equal(322, shown);
 
         Input.Press(Camera.main.WorldToScreenPoint(Find("buttonx").transform.position));

@@ -14,6 +14,7 @@ namespace UnityEngine {
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static int frameCount;
+        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
         /// <summary>
         /// One frame: Start on each behaviour not yet started, Update on all, OnGUI on all, then a
@@ -38,8 +39,9 @@ namespace UnityEngine {
         }
 
         static void Call(MonoBehaviour b, string message) {
-            MethodInfo method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                null, Type.EmptyTypes, null);
+            if (!messages.TryGetValue((b.GetType(), message), out MethodInfo method))
+                messages[(b.GetType(), message)] = method = b.GetType().GetMethod(message,
+                    BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (method == null) return;
             try {
                 method.Invoke(b, null);
