@@ -49,8 +49,8 @@ public static class Program {
     }
 
     /// <summary>
-    /// The screen as text: the board in the levels' own signs, the labels, the music, the alien and
-    /// the level marker that shows.
+    /// The screen as text: the board in the levels' own signs, the labels, the music, the backdrop, the
+    /// alien, whether the navigation hint shows and the level marker that shows.
     /// </summary>
     public static string Show () {
         int width = Robot.worldmap[0].Length, height = 0;
@@ -77,11 +77,13 @@ public static class Program {
         foreach (string label in GUI.labels) text.AppendLine(label.Replace("\n", " "));
         AudioClip clip = GameObject.Find("labeltext").GetComponent<AudioSource>().playing;
         text.AppendLine("music: " + (clip == null ? "none" : clip.name));
+        text.AppendLine("backdrop: " + GameObject.Find("Background_info").GetComponent<SpriteRenderer>().sprite.name);
         GameObject alien = GameObject.Find("Alien");
         if (alien != null && alien.GetComponent<SpriteRenderer>().sortingOrder >= 0) {
             Vector3 p = alien.transform.position;
             text.AppendLine("alien: column " + Math.Round((p.x - 4.32f) / 0.36f) + ", row " + (Math.Round((p.y - 0.08f) / -0.36f) - 14));
         }
+        text.AppendLine(GameObject.Find("navigation").transform.position.x < 100f ? "navigation shown" : "navigation hidden");
         text.AppendLine(GameObject.Find("levcompleted").transform.position.x < 100f ? "level completed" : "level not completed");
         return text.ToString();
     }
