@@ -87,8 +87,8 @@ public class Box1 : MonoBehaviour {
             }
 
             transform.position = temp;
-            // Marks a fixed cell with this box's number each frame, not its current cell.
-            Robot.map[920] = num;
+            // Marks this box's current cell with its number each frame.
+            Robot.map[ypos*40 + xpos] = num;
 
 
         }
