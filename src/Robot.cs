@@ -17,7 +17,7 @@ public class Robot : MonoBehaviour {
     public static int[] okplaces = new int[41]; // 0 while a box stands on the target
     public static int xpos, ypos; // the current location of the robot
     public static int lact, lprev, lnext;
-    public static int newmap, history, actloop, gameover, debug, maxhits;
+    public static int newmap, history, actloop, gameover, hits, maxhits;
 
     private int width = 20, height = 20;
     private List<int[]> moves = new List<int[]>(); // x step, y step and the box pushed (0 for none)
@@ -39,11 +39,11 @@ public class Robot : MonoBehaviour {
         if (state == 2) ReadMap();
 
         if (state == 3) {
-            debug = 0;
+            hits = 0;
             for (int i = 1; i <= maxhits; i++)
-                if (okplaces[i] == 0) debug++;
+                if (okplaces[i] == 0) hits++;
 
-            if (maxhits > 0 && debug == maxhits) {
+            if (maxhits > 0 && hits == maxhits) {
                 if (actloop < 4) {
                     actloop++;
                     if (actloop == 4) {

@@ -113,7 +113,7 @@ public class labeltext : MonoBehaviour {
 		if(levelratio > 1.55f)textik="\n   hits\n   ";
 		    else textik="\nhits\n";
 		    
-		textik=textik+Robot.debug.ToString();
+		textik=textik+Robot.hits.ToString();
 		
 		if(levelratio > 1.55f)textik=textik+"\n   max\n   ";
 		    else textik=textik+"\nmax\n";

@@ -24,7 +24,7 @@ public class RobotTests {
         }
         Assert.Equal((30, 30), Cell("Box8"));
         Assert.Equal((30, 30), Cell("Okplace7"));
-        Assert.Equal(0, Robot.debug);
+        Assert.Equal(0, Robot.hits);
         Assert.Equal(6, Robot.maxhits);
     }
 
@@ -55,7 +55,7 @@ public class RobotTests {
     public void LevelFiftyFiveIsSolved () {
         Load(55);
         Do(Solution55);
-        Assert.Equal(4, Robot.debug);
+        Assert.Equal(4, Robot.hits);
         Assert.Equal(4, Robot.maxhits);
         for (int n = 2; n <= 5; n++)
             Assert.Same(Script("Box" + n).spr1, Find("Box" + n).GetComponent<SpriteRenderer>().sprite);
