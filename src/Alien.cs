@@ -42,8 +42,7 @@ public class Alien : MonoBehaviour {
 
     // Update is called once per frame
     void Update () {
-        Vector3 temp = transform.position;
-        temp = new Vector3(transform.position.x, transform.position.y, transform.position.y);
+        Vector3 temp = new Vector3(transform.position.x, transform.position.y, transform.position.y);
 
 
         sprite = GetComponent<SpriteRenderer>();

@@ -16,8 +16,6 @@ public class Background_info : MonoBehaviour {
     }
 	
     void Update () {
-        Vector3 temp = transform.position;
-        temp = new Vector3(transform.position.x, transform.position.y, transform.position.y);
         sprite = GetComponent<SpriteRenderer>();
 
         if (Robot.history > 3) gameObject.GetComponent<SpriteRenderer>().sprite = spr1;

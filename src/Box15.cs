@@ -18,8 +18,7 @@ public class Box15 : MonoBehaviour {
 	
     // Update is called once per frame
     void Update () {
-        Vector3 temp = transform.position;
-        temp = new Vector3(transform.position.x, transform.position.y, transform.position.y);
+        Vector3 temp = new Vector3(transform.position.x, transform.position.y, transform.position.y);
         sprite = GetComponent<SpriteRenderer>();
 
         if (Robot.actloop == 4)
