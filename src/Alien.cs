@@ -62,7 +62,7 @@ public class Alien : MonoBehaviour {
                 // The +14 row offset and -0.36 per row place it on the same grid as Box1's pushed
                 // position.
                 temp.y = (ypos + rely + 14) * -0.36f + 0.08f;
-                sprite.sortingOrder = (int)9999;
+                sprite.sortingOrder = 9999;
                 transform.position = temp;
                 rely++;
             }
@@ -73,7 +73,7 @@ public class Alien : MonoBehaviour {
                 temp.x = (xpos + relx) * 0.36f + 4.32f;
                 temp.z = -0.01f * xpos;
                 temp.y = (ypos + rely + 14) * -0.36f + 0.08f;
-                sprite.sortingOrder = (int)9999;
+                sprite.sortingOrder = 9999;
                 transform.position = temp;
                 gameObject.GetComponent<SpriteRenderer>().sprite = tex[sprnum];
 

@@ -49,7 +49,7 @@ public class Box1 : MonoBehaviour {
             temp.y = ypos*-0.36f;
 
             // Sorting grows with (x+1)*(y+1)*10, e.g. cell (3,2) gives 120.
-            sprite.sortingOrder = (int)((xpos+1) * (ypos+1) * 10);
+            sprite.sortingOrder = (xpos+1) * (ypos+1) * 10;
             transform.position = temp;
             Robot.xbox[num] = 50;
         }
@@ -77,7 +77,7 @@ public class Box1 : MonoBehaviour {
             // Drawn 14 rows lower than the initial placement at line 162.
             temp.y = (ypos+14) * -0.36f;
 
-            sprite.sortingOrder = (int)((xpos+1) * (ypos+1) * 10);
+            sprite.sortingOrder = (xpos+1) * (ypos+1) * 10;
 
             // At column 0 or 1 of row 23 the box is sent behind the scene.
             if ((xpos < 2) && (ypos == 23)) {

@@ -34,7 +34,7 @@ public class Box2 : MonoBehaviour {
             temp.y = ypos * -0.72f;
 
             // Sorting grows with (x+1)*(y+1)*10, e.g. cell (3,2) gives 120.
-            sprite.sortingOrder = (int)((xpos+1) * (ypos+1) * 10);
+            sprite.sortingOrder = (xpos+1) * (ypos+1) * 10;
             transform.position = temp;
             Robot.xbox[num] = 30;
         }
@@ -59,7 +59,7 @@ public class Box2 : MonoBehaviour {
             temp.z = -0.01f * xpos;
             temp.y = ypos * -0.72f;
 
-            sprite.sortingOrder = (int)((xpos+1) * (ypos+1) * 10);
+            sprite.sortingOrder = (xpos+1) * (ypos+1) * 10;
             transform.position = temp;
             // Writes this box's number into its new cell every frame, so the map stays current.
             Robot.map[ypos*20 + xpos] = num;

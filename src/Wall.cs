@@ -24,7 +24,7 @@ public class Wall : MonoBehaviour {
 		else
 		{
 			ypos=Mathf.Abs((int)(-0.5 +(transform.position.y+10.0f)/0.24));
-			xpos=Mathf.Abs((int)(20.5 +(transform.position.x-0.0f)/0.24));
+			xpos=Mathf.Abs((int)(20.5 +transform.position.x/0.24));
 		}
 		
 		
@@ -49,7 +49,7 @@ public class Wall : MonoBehaviour {
 		
 		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
 		
-		sprite=GetComponent<SpriteRenderer>() as SpriteRenderer;
+		sprite=GetComponent<SpriteRenderer>();
 
 		// Once the map is shown, walls marked '#' four rows below move 4.32 right and are flagged
 		// -1 as seen.

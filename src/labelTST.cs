@@ -14,7 +14,7 @@ public class labelTST : MonoBehaviour {
 	void Start () {
 		
 		// Font scales with screen width against 2400; a 1200-wide screen gives size 10.
-		aspect= (Screen.currentResolution.width+ 0.0f)/2400.0f;
+		aspect= Screen.currentResolution.width/2400.0f;
 		
 		style.normal.textColor=Color.black;
 		

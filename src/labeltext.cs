@@ -30,11 +30,11 @@ public class labeltext : MonoBehaviour {
 	
 	void Start () {
 		
-		aspect= (Screen.currentResolution.width+ 0.0f)/2400.0f;
+		aspect= Screen.currentResolution.width/2400.0f;
 		
 	
 		// Width over height; above 1.55 counts as wide and the labels get extra indent.
-		levelratio=((float)Screen.currentResolution.width) /((float)Screen.currentResolution.height);
+		levelratio=(float)Screen.currentResolution.width/Screen.currentResolution.height;
 		
 		style.normal.textColor=Color.Lerp(Color.black, Color.yellow, 0.8f);
 		

@@ -11,7 +11,7 @@ public class levnocompl : MonoBehaviour {
 	void Start () {
 		
 		// Static so other scripts can move the marker; the height is kept from the scene.
-		ypos=transform.position.y;;
+		ypos=transform.position.y;
 		
 		xpos=12f;
 		

@@ -21,10 +21,10 @@ public class Okplace15 : MonoBehaviour {
 			xpos = Robot.okx[num];
 			ypos = Robot.oky[num];
 			// Grid to world, e.g. cell (5,3) gives x 7.92 and y -2.16.
-			tplace.x = (float)(xpos*0.72f+4.32f);
+			tplace.x = xpos*0.72f+4.32f;
 			tplace.z = 0;
-			tplace.y = (float)(ypos*(-0.72f));
-			sprite.sortingOrder = (ypos);
+			tplace.y = ypos*(-0.72f);
+			sprite.sortingOrder = ypos;
 			transform.position = tplace;
 			// Row-major 20-wide index, e.g. (5,3) is 65; a 0 there sets the flag to 1.
 			if (Robot.map[ypos*20+xpos] == 0) {
