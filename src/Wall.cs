@@ -10,9 +10,9 @@ public class Wall : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		Vector3 tempratio;
+		Vector3 temp;
 
-		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		temp= new Vector3(transform.position.x, transform.position.y, transform.position.y);
 		
 		
 		if(transform.position.y>(-10f)){
@@ -30,11 +30,11 @@ public class Wall : MonoBehaviour {
 		
 		// Snaps the tile to a 0.36 grid, offset 18 rows down; at z -10 it sits in front until
 		// revealed.
-		tempratio.x=xpos*0.36f;	
-		tempratio.y=(ypos+18)*(-0.36f);
-		tempratio.z=-10f;
+		temp.x=xpos*0.36f;	
+		temp.y=(ypos+18)*(-0.36f);
+		temp.z=-10f;
 		
-		transform.position=tempratio;
+		transform.position=temp;
 		
 		
 		
@@ -45,9 +45,9 @@ public class Wall : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		Vector3 tempratio;
+		Vector3 temp;
 		
-		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		temp= new Vector3(transform.position.x, transform.position.y, transform.position.y);
 		
 		sprite=GetComponent<SpriteRenderer>();
 
@@ -55,11 +55,11 @@ public class Wall : MonoBehaviour {
 		// -1 as seen.
 		if((Robot.state>=2)&&(Robot.newmap==0)&&
 			(Robot.worldmap[ypos+4][xpos]=='#')){
-				tempratio.x=xpos*0.36f+4.32f;
-				tempratio.z=-0.01f*xpos;
-				tempratio.y=(ypos+18)*(-0.36f);
+				temp.x=xpos*0.36f+4.32f;
+				temp.z=-0.01f*xpos;
+				temp.y=(ypos+18)*(-0.36f);
 				sprite.sortingOrder=(xpos+1)*(ypos+1)*10;
-				transform.position=tempratio;
+				transform.position=temp;
 				Robot.map[(ypos+4)*40+xpos]=-1;
 		}
 

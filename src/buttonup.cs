@@ -20,9 +20,9 @@ public class buttonup : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		Vector3 tempratio;
+		Vector3 temp;
 		
-		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		temp= new Vector3(transform.position.x, transform.position.y, transform.position.y);
 		
 		// Every mouse release restores the rest position, undoing any shift made while held.
 		if(Input.GetMouseButtonUp(0))
@@ -32,13 +32,13 @@ public class buttonup : MonoBehaviour {
 			xpos=3.41f;
 		}
 		
-		tempratio.y=ypos;
+		temp.y=ypos;
 		
-		tempratio.x=xpos;
+		temp.x=xpos;
 		
-		tempratio.z=1f;
+		temp.z=1f;
 		
-		transform.position=tempratio;
+		transform.position=temp;
 		
 		
 	}

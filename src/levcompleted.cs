@@ -20,21 +20,21 @@ public class levcompleted : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		Vector3 tempratio;
+		Vector3 temp;
 		
-		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		temp= new Vector3(transform.position.x, transform.position.y, transform.position.y);
 		
 		
-		tempratio.y=ypos;
+		temp.y=ypos;
 		
-		tempratio.x=xpos;
+		temp.x=xpos;
 		
-		tempratio.z=1f;
+		temp.z=1f;
 		
 
 		
 		// Position is reapplied each frame from the static values.
-		transform.position=tempratio;
+		transform.position=temp;
 		
 		
 	}

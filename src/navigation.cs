@@ -20,9 +20,9 @@ public class navigation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		Vector3 tempratio;
+		Vector3 temp;
 		
-		tempratio= new Vector3(transform.position.x, transform.position.y, transform.position.y);
+		temp= new Vector3(transform.position.x, transform.position.y, transform.position.y);
 		
 		// Nothing resets x afterwards, so it stays hidden once pressed.
 		if(Input.GetMouseButtonDown(0))
@@ -31,13 +31,13 @@ public class navigation : MonoBehaviour {
 			xpos=100f;
 		}
 		
-		tempratio.y=ypos;
+		temp.y=ypos;
 		
-		tempratio.x=xpos;
+		temp.x=xpos;
 		
-		tempratio.z=1f;
+		temp.z=1f;
 		
-		transform.position=tempratio;
+		transform.position=temp;
 		
 		
 	}
