@@ -74,7 +74,7 @@ public class Box1 : MonoBehaviour {
 
             temp.x = xpos*0.36f + 4.32f;
             temp.z = -0.01f * xpos;
-            // Drawn 14 rows lower than the initial placement at line 162.
+            // Drawn 14 rows lower than the first placement above.
             temp.y = (ypos+14) * -0.36f;
 
             sprite.sortingOrder = (xpos+1) * (ypos+1) * 10;
