@@ -7,9 +7,9 @@ public class Levelnum01 : MonoBehaviour
     /// </summary>
     private static int actlevel = 1;
     /// <summary>
-    /// Set to 1 rather than 0, so this level reports itself as its own previous level.
+    /// This level's own number rather than 0, so it reports itself as its own previous level.
     /// </summary>
-    public int prevlevel = 1;
+    public int prevlevel = actlevel;
     /// <summary>
     /// Evaluates to 2 from the static level number; an Inspector value takes precedence.
     /// </summary>

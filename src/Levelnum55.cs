@@ -3,9 +3,9 @@ using UnityEngine;
 public class Levelnum55 : MonoBehaviour {
 	static int actlevel = 55;
 	/// <summary>
-	/// Set as a literal equal to this level's own number, so the next level reported is this one.
+	/// This level's own number, so the next level reported is this one.
 	/// </summary>
-	public int nextlevel = 55;
+	public int nextlevel = actlevel;
 	public int prevlevel = actlevel - 1;
 	public string[] levelmap;
 	public char mapplace;
